@@ -1,0 +1,8 @@
+public enum NoteType
+{
+    NONE,
+    SHOUT,
+    SHAKE,
+    PUSH,
+    NEW
+}
