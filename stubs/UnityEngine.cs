@@ -5,17 +5,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public struct Vector3
-    {
-        public float x, y, z;
-
-        public Vector3(float x, float y, float z)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-        }
-    }
+    public record struct Vector3(float x, float y, float z);
 
     public struct Color
     {
