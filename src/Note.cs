@@ -64,7 +64,10 @@ public class Note : MonoBehaviour
                 break;
             case NoteType.NEW:
                 // A new note keeps its current sprite and only turns red.
-                image.color = Color.red;
+                if(image != null)
+                {
+                    image.color = Color.red;
+                }
                 break;
         }
     }

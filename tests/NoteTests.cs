@@ -31,5 +31,6 @@ public class NoteTests
         Image image = note.GetComponent<Image>();
         Assert.Same(note.shakeSprite, image.sprite);
         Assert.Equal(Color.red, image.color);
+        new GameObject().AddComponent<Note>().ShowSprite(NoteType.NEW);
     }
 }
